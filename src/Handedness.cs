@@ -1,0 +1,6 @@
+namespace Meldator {
+  public enum Handedness {
+    Left,
+    Right
+  }
+}

@@ -1,0 +1,7 @@
+namespace Meldator {
+  public interface ILogicLifecycle<T> {
+    T Start();
+
+    void End();
+  }
+}
